@@ -12,7 +12,7 @@ public static class Vector3Members
 	{
 		public Vector3 normalized => Vector3.Normalize(vector);
 		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta) =>
-			Vector3.Lerp(current, target, MathF.Min(1, maxDistanceDelta / Vector3.Distance(current, target)));
+			current == target ? target : Vector3.Lerp(current, target, MathF.Min(1, maxDistanceDelta / Vector3.Distance(current, target)));
 	}
 }
 
