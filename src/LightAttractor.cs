@@ -27,6 +27,6 @@ public class LightAttractor : MonoBehaviour {
 		transform.RotateAround(center.position, axis, rotationSpeed * Time.deltaTime);
 		// Radius changes are eased in by moving toward this point.
 		desiredPosition = (transform.position - center.position).normalized * radius + center.position;
-		transform.position = Vector3.MoveTowards(transform.position, desiredPosition, Time.fixedDeltaTime * radiusSpeed);
+		transform.position = Vector3.MoveTowards(transform.position, desiredPosition, Time.deltaTime * radiusSpeed);
 	}
 }

@@ -70,7 +70,7 @@ public class Rigidbody2D : Component { public float gravityScale = 1; }
 public static class Time
 {
 	// Frames of 1/64 s, a step that float sums exactly.
-	public static float deltaTime = 1f / 64, fixedDeltaTime = 0.02f;
+	public static float deltaTime = 1f / 64;
 }
 
 public static class Debug

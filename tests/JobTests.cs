@@ -27,7 +27,7 @@ public class JobTests
 		Assert.Equal(2 * Math.Sin(angle), light.transform.position.Y, 3);
 		light.radius = 3;
 		Engine.Run(Time.deltaTime);
-		Assert.Equal(2.2, light.transform.position.Length(), 3);
+		Assert.Equal(2 + 10f / 64, light.transform.position.Length(), 3);
 	}
 
 	[Fact]
